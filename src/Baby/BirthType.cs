@@ -1,5 +1,5 @@
 /*
- * Lists birth types, each with a Chinese Description attribute holding its display text; no member
+ * Lists birth types, each with a Chinese Description attribute holding its display text; Unknow
  * has the value 0.
  */
 using System.ComponentModel;
@@ -9,7 +9,7 @@ namespace QuaviNia.XTime.UserRelation.Baby
     public enum BirthType
     {
         [Description("未知")]
-        Unknow = 1,
+        Unknow = 0,
         /// <summary>
         /// 顺产
         /// </summary>
