@@ -4,13 +4,13 @@
  */
 namespace QuaviNia.XTime.UserRelation.Enum
 {
+    /// <summary>
+    /// These numbers are what casts and numeric serialization yield, so changing one changes
+    /// what any stored number means.
+    /// </summary>
     public enum UserRelationType
     {
 
-        /// <summary>
-        /// These numbers are what casts and numeric serialization yield, so changing one changes
-        /// what any stored number means.
-        /// </summary>
         Friends = 1,        // 朋友
 
         Colleagues = 2,     // 同事
